@@ -407,12 +407,12 @@ namespace Garretor.ProductBackup.UI.UserControls
 
                         };
                         // ContinueWith returns a Task<Task> here, so this await only waits for the
-                        // inner lambda to start, not for Revert to finish. IsCompleted is true for
-                        // faulted and cancelled inserts as well, so the restore path runs whenever
-                        // the insert has ended.
+                        // inner lambda to start, not for Revert to finish. Only an insert that ran
+                        // to completion leads to the restore; a faulted or cancelled one cancels
+                        // the revert.
                         await _productBackupManager.InsertAsync(bkInf).ContinueWith(async x =>
                         {
-                            if (x.IsCompleted)
+                            if (x.Status == TaskStatus.RanToCompletion)
                             {
                                 // bkInf.Id is logged after the insert, so this assumes the insert
                                 // writes the generated key back into the entity.
