@@ -29,6 +29,10 @@ public class RecipeListTests
         Assert.Equal(Enumerable.Range(1, 50), rows.Select(x => x.SN));
         Assert.Equal(Enumerable.Range(1, 50).Select(i => "R" + i).Reverse(), rows.Select(x => x.ProductName));
         Assert.Equal(new long[] { 2, 1, 0 }, rows.Take(3).Select(x => x.BackupCount));
+
+        db.AddProduct("R51", Day.AddDays(51));
+        Ui.Click(Ui.Find<UcProduct>(form, "ucProduct"), "btnRefresh");
+        Ui.WaitFor(() => Ui.Rows<Product_view>(grid)[0].ProductName == "R51", "the refreshed list");
         Ui.Run(form.Dispose);
     }
 
@@ -57,6 +61,10 @@ public class RecipeListTests
         Assert.Equal(new[] { (1, "A-new"), (2, "A-old") }, rows.Select(x => (x.SN, x.ProductName)));
         Assert.Equal(new[] { null, "张工" }, rows.Select(x => x.BackupUserName));
         Assert.Equal(new[] { null, "换胶前备份" }, rows.Select(x => x.Log));
+
+        db.AddBackup(a, Day.AddDays(5), "A-newest");
+        Ui.Click(ucBackup, "btnRefresh");
+        Ui.WaitFor(() => backups.Rows.Count == 3, "the refreshed backups");
 
         Ui.Click(ucBackup, "btnReturn");
         Ui.WaitFor(() => ucProduct.Visible && !ucBackup.Visible, "the recipe list again");

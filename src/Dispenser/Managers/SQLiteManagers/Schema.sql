@@ -1,5 +1,5 @@
 -- The program's database: recipes, their backups, users and recipe logs.
--- Times are text in the form 'yyyy-MM-dd HH:mm:ss'.
+-- Times are text such as '2026-12-01 10:00:00'.
 CREATE TABLE IF NOT EXISTS Product (
     Id           INTEGER PRIMARY KEY AUTOINCREMENT,
     CreationTime TEXT NOT NULL,
