@@ -41,7 +41,7 @@ public abstract class SQLiteManager<T> : IRepository<T>
     {
         using var connection = this.Open();
         // The callers' predicate and order are LINQ expressions, so they run over the table's rows here.
-        var rows = (await connection.QueryAsync<T>($"SELECT * FROM {this._table}")).AsQueryable().Where(predicate);
-        return (orderBy(rows).Skip(page * size).Take(size).ToList(), rows.LongCount());
+        var rows = (await connection.QueryAsync<T>($"SELECT * FROM {this._table}")).Where(predicate.Compile()).ToList();
+        return (orderBy(rows.AsQueryable()).Skip(page * size).Take(size).ToList(), rows.Count);
     }
 }
