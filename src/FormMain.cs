@@ -35,7 +35,11 @@ public partial class FormMain : Form
             this.ucProduct.Visible = true;
         };
         this.ucBackup.OnRevert = (productId, backupId, items, save) => _ = this.ucProduct.RevertDataAsync(productId, backupId, items, save);
-        this.ucProduct.OnRevertFinished = () => this.ucProduct.RefreshData();
+        this.ucProduct.OnRevertFinished = () =>
+        {
+            this.ucProduct.RefreshData();
+            this.ucBackup.RefreshData();
+        };
 
         this.ucProduct.OnCompare = first =>
         {

@@ -237,9 +237,9 @@ namespace Garretor.ProductBackup.UI.UserControls
 
                                             // The arguments are the product Id, the backup Id, the
                                             // item names from the confirm dialog, and whether to
-                                            // save before reverting. The list is reloaded
-                                            // afterwards so a new backup made by the revert shows
-                                            // up.
+                                            // save before reverting. The list is reloaded now,
+                                            // and the host reloads it again when the revert has
+                                            // finished, so a new backup made by it shows up.
                                             OnRevert?.Invoke(ProductId, id, frmConfirm.itemNames, frmConfirm.NeedSaveBeforeRevert);
 
                                             RefreshData();
@@ -292,7 +292,7 @@ namespace Garretor.ProductBackup.UI.UserControls
         /// This is async void because it is called from event handlers. Exceptions inside the
         /// continuations are caught and logged there, not seen by the caller.
         /// </summary>
-        private async void RefreshData()
+        public async void RefreshData()
         {
             await LoadData().ContinueWith(async x =>
             {

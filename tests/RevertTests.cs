@@ -53,6 +53,7 @@ public class RevertTests
         });
         Ui.Click(confirm, "btnConfirm");
         Assert.Equal("消息", Ui.Answer());
+        Ui.WaitFor(() => Ui.Rows<ProductBackup_view>(backups).FirstOrDefault() is { SN: 1, Id: 2 }, "the safety backup atop the backup list");
 
         Assert.Equal("A-old/dt-A-old/hr-now", Recipe(db, a));
         Assert.Equal("A/dt-A/hr-now", db.Scalar<string>("SELECT ProductName || '/' || DT || '/' || HR FROM ProductBackup WHERE Id = 2 AND ProductRowId = @a", new { a }));
