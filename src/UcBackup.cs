@@ -57,16 +57,20 @@ namespace Garretor.ProductBackup.UI.UserControls
                 if (!this.DesignMode)
                 {
                     // Invoke marshals the button changes to the UI thread, so hosts may call this
-                    // from any thread. It is skipped in the designer, where there is no live
-                    // handle.
-                    this.Invoke(() =>
+                    // from any thread. Before the handle exists there is nothing to marshal to, so
+                    // the buttons are set directly. It is skipped in the designer.
+                    Action apply = () =>
                     {
                         // Revert and select are exclusive modes, so only one set of buttons is
                         // shown at a time.
                         btnRevert.Visible = !isSelectMode;
                         btnSelectCancel.Visible = isSelectMode;
                         btnSelectConfirm.Visible = isSelectMode;
-                    });
+                    };
+                    if (this.InvokeRequired)
+                        this.Invoke(apply);
+                    else
+                        apply();
                 }
             }
             catch (Exception ex)
@@ -301,8 +305,9 @@ namespace Garretor.ProductBackup.UI.UserControls
                     if (x.IsCompleted && x.Result != null)
                     {
                         // Every refresh builds fresh view rows, so user names and log notes are
-                        // filled in again each time.
-                        lstProductBackups = x.Result.Select(row => new ProductBackup_view(row)).ToList();
+                        // filled in again each time. They go into a list of this refresh's own,
+                        // which replaces the field together with the grid on the UI thread.
+                        var lstProductBackups = x.Result.Select(row => new ProductBackup_view(row)).ToList();
 
                         await LoadUsers().ContinueWith(async y =>
                         {
@@ -365,7 +370,7 @@ namespace Garretor.ProductBackup.UI.UserControls
 
                             // Invoke throws if the control has no window handle yet, for example
                             // while hidden before first show. In that case the fetched rows are
-                            // kept in lstProductBackups and not pushed to the grid.
+                            // dropped, and the grid and the field keep the old ones.
                             if (this.IsHandleCreated)
 
                             {
@@ -375,13 +380,14 @@ namespace Garretor.ProductBackup.UI.UserControls
                                 {
                                     // The grid is replaced as a whole rather than merged, so rows
                                     // that were removed since the last load disappear.
+                                    this.lstProductBackups = lstProductBackups;
                                     bindingList.Clear();
                                     bindingList.InsertRange(0, lstProductBackups);
                                 });
                                 
                             }
 
-                        });
+                        }).Unwrap();
                     }
                 }
                 catch (Exception ex)

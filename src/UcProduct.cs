@@ -97,19 +97,20 @@ namespace Garretor.ProductBackup.UI.UserControls
         public async void RefreshData()
         {
             await LoadData()
-                .ContinueWith(x =>
+                .ContinueWith(async x =>
                 {
                     try
                     {
                         // Reading x.Result rethrows if LoadData faulted, and the catch below only
                         // logs it. LoadData itself catches its own errors, so normally this yields
-                        // at least an empty list.
-                        lstProducts = x.Result.Select(y => new Product_view(y)).ToList();
+                        // at least an empty list. The list is this refresh's own, and replaces the
+                        // field together with the grid on the UI thread.
+                        var lstProducts = x.Result.Select(y => new Product_view(y)).ToList();
 
                         // The backup counts load only after the product list has arrived, and the
                         // grid is filled inside this continuation. A failed count query still
                         // fills the grid, with every BackupCount left at its default.
-                        var lst = LoadBackupCount().ContinueWith(z =>
+                        await LoadBackupCount().ContinueWith(z =>
                         {
                             // SN is the 1-based position in the list, which is ordered newest
                             // first. For example, the newest recipe gets SN 1 and the 50th gets SN
@@ -140,6 +141,7 @@ namespace Garretor.ProductBackup.UI.UserControls
                                 {
                                     // The whole binding list is replaced in one UI-thread call, so
                                     // the grid never shows a mix of old and new rows.
+                                    this.lstProducts = lstProducts;
                                     bindingList.Clear();
                                     bindingList.InsertRange(0, lstProducts);
                                 });
@@ -406,10 +408,10 @@ namespace Garretor.ProductBackup.UI.UserControls
                             SaveTime = productInfo.SaveTime
 
                         };
-                        // ContinueWith returns a Task<Task> here, so this await only waits for the
-                        // inner lambda to start, not for Revert to finish. Only an insert that ran
-                        // to completion leads to the restore; a faulted or cancelled one cancels
-                        // the revert.
+                        // ContinueWith returns a Task<Task> here, so it is unwrapped to wait for
+                        // Revert to finish and to pass on its errors. Only an insert that ran to
+                        // completion leads to the restore; a faulted or cancelled one cancels the
+                        // revert.
                         await _productBackupManager.InsertAsync(bkInf).ContinueWith(async x =>
                         {
                             if (x.Status == TaskStatus.RanToCompletion)
@@ -424,7 +426,7 @@ namespace Garretor.ProductBackup.UI.UserControls
                                 _logger?.LogError($"回退前备份失败！回退取消！");
                                 this.ShowMsg($"回退前备份失败！{Environment.NewLine}回退取消！", "异常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
-                        });
+                        }).Unwrap();
 
 
                     }
@@ -543,8 +545,8 @@ namespace Garretor.ProductBackup.UI.UserControls
                 .ContinueWith(x =>
                {
                    // The update counts as a success only when it affects more than 0 rows. An
-                   // affected count of 0 is reported to the user.
-                   if (x.IsCompleted)
+                   // affected count of 0 is reported to the user, and so is an update that threw.
+                   if (x.Status == TaskStatus.RanToCompletion)
                    {
                        if (x.Result > 0)
                        {
@@ -642,19 +644,23 @@ namespace Garretor.ProductBackup.UI.UserControls
             {
 
 
-                // Invoke needs a handle, and in the designer none exists, so the buttons are
-                // toggled only at run time. Select mode shows confirm and cancel and hides compare
-                // and describe.
+                // Invoke needs a handle, so before one exists the buttons are set directly. In the
+                // designer they are not toggled. Select mode shows confirm and cancel and hides
+                // compare and describe.
                 if (this.DesignMode == false)
                 {
-                    this.Invoke(() =>
+                    Action apply = () =>
                     {
 
                         this.btnCompare.Visible = !isSelectMode;
                         this.btnDescribe.Visible = !isSelectMode;
                         this.btnSelectCancel.Visible = isSelectMode;
                         this.btnSelectConfirm.Visible = isSelectMode;
-                    });
+                    };
+                    if (this.InvokeRequired)
+                        this.Invoke(apply);
+                    else
+                        apply();
                 }
             }
             catch (Exception ex)

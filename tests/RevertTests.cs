@@ -83,11 +83,19 @@ public class RevertTests
         Assert.Contains("没有选择要变更的内容", text);
         Assert.Equal("A/dt-A/hr-old", Recipe(db, a));
         Assert.Equal(1, finished);
+
+        // With a safety backup the returned task, too, ends only when the revert has finished.
+        var revert = Ui.Run(() => ucProduct.RevertDataAsync(a, backup, new List<string> { "DT" }, true));
+        Ui.WaitFor(() => Ui.Modal() != null, "回退成功");
+        Assert.False(revert.IsCompleted);
+        Ui.Answer();
+        Assert.True(revert.Wait(5000));
+        Assert.Equal(2, finished);
         Ui.Run(form.Dispose);
     }
 
     [Fact]
-    public void UnknownIdsAndAFailedSafetyBackupChangeNothing()
+    public void UnknownIdsAndFailedWritesChangeNothing()
     {
         using var db = new Db();
         var a = db.AddProduct("A", Day);
@@ -108,6 +116,16 @@ public class RevertTests
         Ui.Run(() => ucProduct.RevertDataAsync(a, backup, items, true));
         Ui.Answer(DialogResult.OK, out text);
         Assert.Contains("回退取消", text);
+
+        var finished = 0;
+        Ui.Run(() => ucProduct.OnRevertFinished += () => finished++);
+        db.Insert("DROP TRIGGER full; CREATE TRIGGER locked BEFORE UPDATE ON Product BEGIN SELECT RAISE(FAIL, 'locked'); END");
+        Ui.Run(() => ucProduct.RevertDataAsync(a, backup, items));
+        Assert.Equal("异常", Ui.Answer(DialogResult.OK, out text));
+        Assert.Contains("数据库更新失败!", text);
+        Ui.Answer(DialogResult.OK, out text);
+        Assert.Contains("回退操作失败!", text);
+        Ui.WaitFor(() => finished == 1, "OnRevertFinished");
 
         Assert.Equal("A/dt-A/hr-now", Recipe(db, a));
         Assert.Equal(1, BackupCount(db));

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Garretor.Product.Entities;
+using Garretor.ProductBackup.UI;
 using Garretor.ProductBackup.UI.UserControls;
 
 using Xunit;
@@ -21,10 +22,19 @@ public class SelectModeTests
         using var db = new Db();
         db.AddProduct("A", Day);
         db.AddProduct("B", Day.AddDays(1));
-        var form = Ui.ShowMain();
+        var form = Ui.Run(() =>
+        {
+            var f = new FormMain();
+            ((UcProduct)f.Controls.Find("ucProduct", true).Single()).SetSelectMode(true);
+            f.Show();
+            return f;
+        });
         var ucProduct = Ui.Find<UcProduct>(form, "ucProduct");
         var grid = Ui.Grid(ucProduct);
         Ui.WaitFor(() => grid.Rows.Count == 2, "the recipe list");
+        Assert.True(Shown(ucProduct, "btnSelectCancel") && !Shown(ucProduct, "btnCompare"));
+        Ui.Click(ucProduct, "btnSelectCancel");
+        Ui.WaitFor(() => Shown(ucProduct, "btnCompare") && !Shown(ucProduct, "btnSelectCancel"), "select mode to end");
 
         Ui.Run(() => grid.CurrentCell = null);
         Ui.Click(ucProduct, "btnCompare");
@@ -50,11 +60,6 @@ public class SelectModeTests
         Assert.Equal("比对", Ui.Answer(DialogResult.OK, out text));
         Assert.Contains("A（ID:1）与 B（ID:2）", text);
         Ui.WaitFor(() => Shown(ucProduct, "btnCompare"), "select mode to end");
-
-        Ui.Click(ucProduct, "btnCompare");
-        Ui.WaitFor(() => Shown(ucProduct, "btnSelectCancel"), "select mode");
-        Ui.Click(ucProduct, "btnSelectCancel");
-        Ui.WaitFor(() => Shown(ucProduct, "btnCompare") && !Shown(ucProduct, "btnSelectCancel"), "select mode to end");
         Ui.Run(form.Dispose);
     }
 
@@ -69,6 +74,7 @@ public class SelectModeTests
         var (form, ucBackup) = Ui.Run(() =>
         {
             var uc = new UcBackup { Dock = DockStyle.Fill };
+            uc.SetSelectMode(true);
             var f = new Form { ClientSize = uc.Size };
             f.Controls.Add(uc);
             f.Show();
@@ -86,7 +92,6 @@ public class SelectModeTests
             ucBackup.OnSelectConfirm = x => selected = x;
             ucBackup.IsSelectDuplicated += id => id == duplicate;
             ucBackup.OnSelectCancel = () => cancelled = true;
-            ucBackup.SetSelectMode(true);
         });
         Assert.True(Shown(ucBackup, "btnSelectConfirm") && Shown(ucBackup, "btnSelectCancel"));
         Assert.False(Shown(ucBackup, "btnRevert"));
