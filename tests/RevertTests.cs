@@ -62,7 +62,7 @@ public class RevertTests
     }
 
     [Fact]
-    public void WithoutSaveNoBackupIsAddedAndWithNoItemNothingIsSaved()
+    public void WithoutSaveNoBackupIsAddedWithNoItemNothingIsSavedAndTheTaskEndsAfterTheRevert()
     {
         using var db = new Db();
         var a = db.AddProduct("A", Day);
@@ -89,7 +89,7 @@ public class RevertTests
         Ui.WaitFor(() => Ui.Modal() != null, "回退成功");
         Assert.False(revert.IsCompleted);
         Ui.Answer();
-        Assert.True(revert.Wait(5000));
+        Ui.WaitFor(() => revert.IsCompleted, "the revert task");
         Assert.Equal(2, finished);
         Ui.Run(form.Dispose);
     }
