@@ -89,6 +89,7 @@ namespace Garretor.ProductBackup.UI.UserControls
 
         private ILogger _logger = null;
         private List<ProductBackup_view> lstProductBackups = new List<ProductBackup_view>();
+        private int refreshCount = 0;
         private BindingList<ProductBackup_view> bindingList = new BindingList<ProductBackup_view>();
 
         private IUserManager _userManager = null;
@@ -298,6 +299,7 @@ namespace Garretor.ProductBackup.UI.UserControls
         /// </summary>
         public async void RefreshData()
         {
+            var refresh = ++refreshCount;
             await LoadData().ContinueWith(async x =>
             {
                 try
@@ -379,7 +381,10 @@ namespace Garretor.ProductBackup.UI.UserControls
                                 this.dvData.Invoke(() =>
                                 {
                                     // The grid is replaced as a whole rather than merged, so rows
-                                    // that were removed since the last load disappear.
+                                    // that were removed since the last load disappear. A refresh
+                                    // that ends after a newer one has begun is dropped.
+                                    if (refresh != refreshCount)
+                                        return;
                                     this.lstProductBackups = lstProductBackups;
                                     bindingList.Clear();
                                     bindingList.InsertRange(0, lstProductBackups);
