@@ -353,13 +353,12 @@ namespace Garretor.ProductBackup.UI.UserControls
         {
             try
             {
-                // Column 7 is colBackupCount, the link column, and cell 1 is colId, so clicking a
-                // backup count opens the backups of that row's Id. Reordering the designer columns
-                // breaks both indexes, and the cast to long assumes Id is a long.
-                if (e.ColumnIndex == 7 && e.RowIndex > -1)
+                // colBackupCount is the link column, so clicking a backup count opens the backups
+                // of that row's Id (colId). The cast to long assumes Id is a long.
+                if (e.ColumnIndex == colBackupCount.Index && e.RowIndex > -1)
                 {
                     DataGridViewRow r = dvData.Rows[e.RowIndex];
-                    OnViewProductBackup?.Invoke((long)r.Cells[1].Value);
+                    OnViewProductBackup?.Invoke((long)r.Cells[colId.Index].Value);
 
                 }
             }
@@ -567,7 +566,7 @@ namespace Garretor.ProductBackup.UI.UserControls
         }
         private async Task<Product_row?> GetProduct(long productId)
         {
-            Product_row? ret = null; ;
+            Product_row? ret = null;
             if (_productManager is not null)
             {
 
@@ -604,7 +603,7 @@ namespace Garretor.ProductBackup.UI.UserControls
         }
         private async Task<ProductBackup_row?> GetBackup(long backupId)
         {
-            ProductBackup_row? ret = null; ;
+            ProductBackup_row? ret = null;
             if (_productBackupManager is not null)
             {
 
