@@ -24,13 +24,13 @@ namespace Garretor.ProductBackup.UI.UserControls
     public partial class UcBackup : UcDataTable
     {
 
-        public void SetDbManager(IUserManager _userManager, IProductLogManager _productLogManager, IProductBackupManager _productBackupManager)
+        public void SetDbManager(IUserManager userManager, IProductLogManager productLogManager, IProductBackupManager productBackupManager)
         {
             // These managers override the ones the load methods would otherwise look up from
             // GlobalManager.
-            this._userManager = _userManager;
-            this._productLogManager = _productLogManager;
-            this._productBackupManager = _productBackupManager;
+            this._userManager = userManager;
+            this._productLogManager = productLogManager;
+            this._productBackupManager = productBackupManager;
         }
 
         /// <summary>
@@ -144,9 +144,9 @@ namespace Garretor.ProductBackup.UI.UserControls
             {
                 // Buttons are told apart by their designer Name, so renaming a button in the
                 // designer silently removes its case.
-                string Name = (sender as Control).Name;
+                string name = (sender as Control).Name;
 
-                switch (Name)
+                switch (name)
                 {
                     case "btnSelectConfirm":
                         // CurrentRow index -1 or a missing selection means no row is usable, so

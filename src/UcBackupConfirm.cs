@@ -53,11 +53,11 @@ public class UcBackupConfirm : System.Windows.Forms.UserControl
                     var listItems = new List<string>();
                     foreach (var item in this.grpBackupItems.Controls)
                     {
-                        var item1 = item as System.Windows.Forms.CheckBox;
+                        var checkBox = item as System.Windows.Forms.CheckBox;
                         // Only ticked CheckBoxes inside grpBackupItems count; chbSaveBeforeRevert
                         // sits on the control itself, so it is never added to the list.
-                        if (item1 != null && item1.Checked)
-                            listItems.Add(item1.Text);
+                        if (checkBox != null && checkBox.Checked)
+                            listItems.Add(checkBox.Text);
                     }
                     // An empty selection never reaches OnConfirm; the operator gets an error box
                     // instead.

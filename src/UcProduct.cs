@@ -39,10 +39,10 @@ namespace Garretor.ProductBackup.UI.UserControls
         /// Injected managers take precedence, and any that are null are looked up again on each
         /// use.
         /// </summary>
-        public void SetDbManager(IProductManager _productManager, IProductBackupManager _productBackupManager)
+        public void SetDbManager(IProductManager productManager, IProductBackupManager productBackupManager)
         {
-            this._productManager = _productManager;
-            this._productBackupManager = _productBackupManager;
+            this._productManager = productManager;
+            this._productBackupManager = productBackupManager;
         }
 
         public Action<long>? OnViewProductBackup = null;
