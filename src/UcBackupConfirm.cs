@@ -96,7 +96,7 @@ public class UcBackupConfirm : System.Windows.Forms.UserControl
         }
     }
 
-    #region
+    #region windows 窗体设计器生成的代码
 
     /// <summary>
     /// 清理所有正在使用的资源。
@@ -110,8 +110,6 @@ public class UcBackupConfirm : System.Windows.Forms.UserControl
         }
         base.Dispose(disposing);
     }
-
-    // windows 窗体设计器生成的代码
 
     #region 组件设计器生成的代码
 
